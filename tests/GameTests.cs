@@ -51,7 +51,7 @@ public class GameTests
     {
         var player = Start();
         Time.Frame(1);
-        Assert.NotSame(player, Find<Jump>());
+        Assert.NotSame(player, Object.FindObjectsOfType<Jump>().Single());
     }
 
     [Fact]
