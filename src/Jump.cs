@@ -32,7 +32,7 @@ public class Jump : MonoBehaviour
     /// <summary>
     /// Any collision, not only with the ground, restores both jumps.
     /// </summary>
-    void OnCollisionEnter2D(Collision2D player)
+    void OnCollisionEnter2D(Collision2D collision)
     {
         jumpAllowed = 2;
     }
